@@ -43,9 +43,7 @@ namespace M2AppTouchSDT
             string s = DateTime.Now.ToString() + " " + level.ToString() + " ";
             try
             {
-                // The level is written twice to the file, since s already holds it; the console
-                // line has it once.
-                File.AppendAllText(filepath, s + " " + level.ToString() + " " + pTraceToPrintToConsole + "\r\n");
+                File.AppendAllText(filepath, s + pTraceToPrintToConsole + "\r\n");
                 Console.WriteLine(s + pTraceToPrintToConsole + "\n");
             }
             catch (Exception ex)
