@@ -64,9 +64,7 @@ namespace Teltarex.Hid
             {
                 if (this.Error != null)
                 {
-                    // The message names ReadMemoryCompleted, not WriteResetCompleted; callers
-                    // matching on it should not rely on the event name.
-                    throw new InvalidOperationException("Cannot get the operation succeeded flag from a ReadMemoryCompleted event when there has been an error. Check the event Error member for details.");
+                    throw new InvalidOperationException("Cannot get the operation succeeded flag from a WriteResetCompleted event when there has been an error. Check the event Error member for details.");
                 }
                 else
                 {
