@@ -451,8 +451,7 @@ namespace Teltarex.Hid
         /// </summary>
         private void OnDeviceChange(object sender, DeviceChangedEventArgs e)
         {
-            string path = devicePathName;
-            if (device != null && !HidDevice.GetDevicePaths().Contains(path, StringComparer.OrdinalIgnoreCase))
+            if (device != null && !HidDevice.GetDevicePaths().Contains(devicePathName, StringComparer.OrdinalIgnoreCase))
             {
                 CloseDevice();
                 Raise(DeviceDetached, EventArgs.Empty);
