@@ -10,7 +10,8 @@ namespace Teltarex.Hid
     /// Talks to a maXTouch controller over HID. Each call sends its request and waits for the answer, keeping the
     /// request as a MaxtouchTransaction until then, and raises its Completed event from the answer before it
     /// returns. Messages and debug data that the device sends unasked are read on a thread of their own and raised
-    /// from there.
+    /// from there; that thread also delivers the answers, so a call made from those handlers gets no answer and
+    /// raises its event with a TimeoutException.
     /// </summary>
     public class RawHideDll : IRawHideDll, IRawHide, IDisposable
     {
