@@ -27,7 +27,6 @@ namespace Teltarex.Hid
 
         //Commands and answers (byte 0 of a report)
         private const byte ReadWriteCommand = 0x51;
-        private const byte ReadWriteAnswer = 0x58;
         private const byte EnableMessagesCommand = 0x88;
         private const byte MessageReport = 0xFA;
         private const byte ScanI2CCommand = 0xE0;
