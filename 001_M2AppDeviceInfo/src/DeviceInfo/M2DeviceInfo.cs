@@ -331,7 +331,7 @@ namespace DeviceInfo
 
                     if (!DriverAccess.OpenBoardIdDriver())
                     {
-                        DriverAccess.OpenBoardIdDriver();
+                        DriverAccess.CloseDrivers();
                         return Resources.StringError;
                     }
                     BoardIdByte = DriverAccess.GetMesa3BoarRev();
