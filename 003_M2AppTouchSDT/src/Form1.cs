@@ -95,7 +95,8 @@ namespace M2AppTouchSDT
             
             // A missing key or value gives null here and throws, which falls into the Generic
             // branch below.
-            g_osType = (regKey.OpenSubKey(@"SOFTWARE\Juniper Systems").GetValue("OSType")).ToString();
+            using (RegistryKey osTypeKey = regKey.OpenSubKey(@"SOFTWARE\Juniper Systems"))
+            g_osType = (osTypeKey.GetValue("OSType")).ToString();
             regKey.Close();
             }
             catch (Exception ex)
@@ -122,12 +123,12 @@ namespace M2AppTouchSDT
             bool status = false;
             bool rightId = false;
 
-                ManagementObjectSearcher managementObjectSearcher =
-               new ManagementObjectSearcher("Select * from Win32_PnPEntity ");
-
+                using (ManagementObjectSearcher managementObjectSearcher =
+               new ManagementObjectSearcher("Select * from Win32_PnPEntity "))
+                using (ManagementObjectCollection queryObjs = managementObjectSearcher.Get())
                 // status is never reset between devices, so one matching device reporting OK is
                 // enough to return true.
-                foreach (ManagementObject queryObj in managementObjectSearcher.Get())
+                foreach (ManagementObject queryObj in queryObjs)
                 {
                     // Cleared for each object so one device's Status is never credited to another
                     // device's ID.

@@ -12,7 +12,7 @@ namespace System.Management
     /// <summary>
     /// Runs a query against the device table
     /// </summary>
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         //Member to hold the query
         private readonly string queryString;
@@ -26,13 +26,47 @@ namespace System.Management
         /// Method to return one object a device in the table
         /// </summary>
         /// <returns>the devices</returns>
-        public ManagementObject[] Get()
+        public ManagementObjectCollection Get()
         {
             if (!Regex.IsMatch(queryString, @"^\s*select\s+\*\s+from\s+Win32_PnPEntity\s*$", RegexOptions.IgnoreCase))
             {
                 throw new NotSupportedException("The stand-in answers only \"Select * from Win32_PnPEntity\", not: " + queryString);
             }
-            return DeviceTable.Read().Select(device => new ManagementObject(device)).ToArray();
+            return new ManagementObjectCollection(DeviceTable.Read().Select(device => new ManagementObject(device)).ToArray());
+        }
+
+        //the table is read whole in Get, so the searcher holds nothing to release
+        public void Dispose()
+        {
+        }
+    }
+
+    /// <summary>
+    /// The objects a query returned
+    /// </summary>
+    public class ManagementObjectCollection : IEnumerable<ManagementObject>, IDisposable
+    {
+        //Member to hold the objects
+        private readonly ManagementObject[] objects;
+
+        internal ManagementObjectCollection(ManagementObject[] objects)
+        {
+            this.objects = objects;
+        }
+
+        public IEnumerator<ManagementObject> GetEnumerator()
+        {
+            return ((IEnumerable<ManagementObject>)objects).GetEnumerator();
+        }
+
+        Collections.IEnumerator Collections.IEnumerable.GetEnumerator()
+        {
+            return objects.GetEnumerator();
+        }
+
+        //the objects are plain values here, so the collection holds nothing to release
+        public void Dispose()
+        {
         }
     }
 
