@@ -65,7 +65,7 @@ namespace DeviceInfo
         /// Method to read the M3 board revision from the open board id driver
         /// </summary>
         /// <returns>board id, uint.MaxValue when none was read</returns>
-        public uint GetMesa3BoarRev()
+        public uint GetMesa3BoardRev()
         {
             return ReadId(boardIdDriver, IoctlGetBoardId);
         }

@@ -325,17 +325,15 @@ namespace DeviceInfo
                     uint BoardIdByte;
                     // M3 boards read the revision from a driver instead of the library, and it is
                     // shown as one hex value with no minor part.
-                    DriverAccess DriverAccess = null;
+                    DriverAccess driverAccess = new DriverAccess();
 
-                    DriverAccess = new DriverAccess();
-
-                    if (!DriverAccess.OpenBoardIdDriver())
+                    if (!driverAccess.OpenBoardIdDriver())
                     {
-                        DriverAccess.CloseDrivers();
+                        driverAccess.CloseDrivers();
                         return Resources.StringError;
                     }
-                    BoardIdByte = DriverAccess.GetMesa3BoarRev();
-                    DriverAccess.CloseDrivers();
+                    BoardIdByte = driverAccess.GetMesa3BoardRev();
+                    driverAccess.CloseDrivers();
 
                     // uint.MaxValue from the driver means no board ID was read, and is shown as
                     // "None" rather than as FFFFFFFF.
@@ -664,18 +662,15 @@ namespace DeviceInfo
             get
             {
                 uint ExpansionIdByte;
-                DriverAccess DriverAccess = null;
+                DriverAccess driverAccess = new DriverAccess();
 
-
-                DriverAccess = new DriverAccess();
-
-                if (!DriverAccess.OpenExpandIdDriver())
+                if (!driverAccess.OpenExpandIdDriver())
                 {
-                    DriverAccess.CloseDrivers();
+                    driverAccess.CloseDrivers();
                     return 0xFFFFFFFE;
                 }
-                ExpansionIdByte = DriverAccess.GetExpansionID();
-                DriverAccess.CloseDrivers();
+                ExpansionIdByte = driverAccess.GetExpansionID();
+                driverAccess.CloseDrivers();
                 return ExpansionIdByte;
             }
         }
@@ -690,18 +685,15 @@ namespace DeviceInfo
             get
             {
                 uint ExpansionIdByte;
-                DriverAccess DriverAccess = null;
+                DriverAccess driverAccess = new DriverAccess();
 
-
-                DriverAccess = new DriverAccess();
-
-                if (!DriverAccess.OpenExpandIdDriver())
+                if (!driverAccess.OpenExpandIdDriver())
                 {
-                    DriverAccess.CloseDrivers();
+                    driverAccess.CloseDrivers();
                     return Resources.StringError;
                 }
-                ExpansionIdByte = DriverAccess.GetExpansionID();
-                DriverAccess.CloseDrivers();
+                ExpansionIdByte = driverAccess.GetExpansionID();
+                driverAccess.CloseDrivers();
                 if (uInvaRetVal == ExpansionIdByte)
                 {
                     return Resources.StringNone;
