@@ -164,7 +164,7 @@ namespace M2AppTouchSDT
         /// </summary>
         public void EnableTouch(bool enable)
         {
-            string DeviceName = null; ;
+            string DeviceName = null;
 
             //the GUID that holds ur devices
             Guid classGuid = new Guid("{745a17a0-74d3-11d0-b6fe-00a0c90f57da}");
