@@ -92,10 +92,10 @@ namespace Teltarex.Hid
         private void ChangeToMessageOnlyWindow()
         {
             //Message only parent handle (HWND_MESSAGE)
-            System.IntPtr userPtr = new IntPtr(-3);
+            System.IntPtr messageOnlyParent = new IntPtr(-3);
 
             //Set it as our parent to make this a message only window
-            GenericHid.NativeMethods.SetParent(this.Handle, userPtr);
+            GenericHid.NativeMethods.SetParent(this.Handle, messageOnlyParent);
         }
     }
 }
