@@ -96,7 +96,7 @@ namespace M2AppTouchSDT
             // A missing key or value gives null here and throws, which falls into the Generic
             // branch below.
             using (RegistryKey osTypeKey = regKey.OpenSubKey(@"SOFTWARE\Juniper Systems"))
-            g_osType = (osTypeKey.GetValue("OSType")).ToString();
+            g_osType = osTypeKey.GetValue("OSType").ToString();
             regKey.Close();
             }
             catch (Exception ex)

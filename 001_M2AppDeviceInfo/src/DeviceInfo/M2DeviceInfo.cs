@@ -317,7 +317,7 @@ namespace DeviceInfo
                     if (GetBoardRev(ref wBRev))
                     {
                         // high byte is major version, low byte is minor version
-                        return ((wBRev >> 8)).ToString("X2") + "." + ((wBRev & 0xff)).ToString("X2");
+                        return (wBRev >> 8).ToString("X2") + "." + (wBRev & 0xff).ToString("X2");
                     }
                 }
                 else if (M3_DLL_Present)
@@ -481,7 +481,7 @@ namespace DeviceInfo
                     {
                         // High byte is major, low byte is minor padded to two digits, e.g. 0x0105
                         // gives "1.05".
-                        return (wVersion >> 8).ToString() + "." + ((wVersion & 0xff)).ToString("D2");
+                        return (wVersion >> 8).ToString() + "." + (wVersion & 0xff).ToString("D2");
                     }
                     return Resources.StringError;
                 }
